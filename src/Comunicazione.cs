@@ -168,9 +168,6 @@ namespace Device_Configurator
             Port.Parity = Parity.None;
             Port.StopBits = StopBits.One;
             Port.DataBits = Options.PortBit;
-            // This threshold only affects the DataReceived event. Receive polls with ReadByte and
-            // does not use it.
-            Port.ReceivedBytesThreshold = 1;
             Port.Handshake = Handshake.None;
             Port.DtrEnable = false;
             // ReadBufferSize must be set before Open, because SerialPort refuses the change on an
