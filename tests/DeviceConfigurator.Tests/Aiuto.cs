@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -37,7 +38,7 @@ namespace Device_Configurator.Tests
             var Timer = new System.Windows.Forms.Timer { Interval = 50 };
             Timer.Tick += (s, e) =>
             {
-                foreach (Form f in CopiaForms())
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 {
                     FieldInfo Testo = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                     if (Testo != null && f.Visible)
@@ -58,14 +59,6 @@ namespace Device_Configurator.Tests
                 Timer.Stop();
             }
             return Testi;
-        }
-
-        static List<Form> CopiaForms()
-        {
-            var Elenco = new List<Form>();
-            foreach (Form f in Application.OpenForms)
-                Elenco.Add(f);
-            return Elenco;
         }
 
         /// <summary>The conf.ini path that Form1 builds.</summary>
