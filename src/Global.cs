@@ -39,7 +39,7 @@ namespace Device_Configurator
         /// 8, terminals 0xE0-0xE6 give 7, keys 0xE8-0xF7 give 16, communicators 0xFC-0xFD give 2.
         /// </summary>
         public const byte TEC_NUMDEV_MIN = 0x80;
-        public const byte TEC_NUMDEV_MAX = 0x96;
+        public const byte TEC_NUMDEV_MAX = 0x97;
         public const byte INGR_NUMDEV_MIN = 0x00;
         public const byte INGR_NUMDEV_MAX = 0x7F;
         public const byte OUT_NUMDEV_MIN = 0x98;
@@ -423,7 +423,7 @@ namespace Device_Configurator
             TipoSensori[i++].type = SENSOR_TYPE.NON_USATO;
 
             // '1','O' 
-            TipoSensori[i].Etichetta = "Satellite 1-IN";
+            TipoSensori[i].Etichetta = "Satellite 1-IN - OUT";
             TipoSensori[i].sValue = "1O";
             TipoSensori[i].usValue = 0x314F;
             TipoSensori[i].ID = i;

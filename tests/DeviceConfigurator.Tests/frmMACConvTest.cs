@@ -22,6 +22,11 @@ namespace Device_Configurator.Tests
             Assert.Equal("Satellite 8IN IN1", Tipo.Text);
             Assert.Equal(new DateTime(2000, 1, 1).ToString(), DataOra.Text);
 
+            // The 1-input satellite's label leads back to its own input type, not to its output part.
+            MAC.Text = "31492B3C4D5E";
+            Aiuto.Clicca(Form, "btnConvert_Click");
+            Assert.Equal(0x3149, Global.TipoSensori[Global.GetTipoSensoreIndex(Tipo.Text)].usValue);
+
             MAC.Text = "12345";
             Assert.Equal(new[] { "Invalid MAC" }, Aiuto.Clicca(Form, "btnConvert_Click"));
             Assert.Equal("", Tipo.Text);
