@@ -64,21 +64,22 @@ namespace Device_Configurator
 
             try
             {
-                StreamReader OurStream = File.OpenText(FilePath);
-                // A missing line gives null, which converts to false or 0 rather than failing, so
-                // a short file still loads.
-                Ethernet = Convert.ToBoolean(OurStream.ReadLine());
-                IPAddress = OurStream.ReadLine();
-                IPPort = Convert.ToInt32(OurStream.ReadLine());
-                Client = Convert.ToBoolean(OurStream.ReadLine());
-                TCP = Convert.ToBoolean(OurStream.ReadLine());
-                ComNum = Convert.ToInt32(OurStream.ReadLine());
-                Speed = Convert.ToInt32(OurStream.ReadLine());
-                Timeout = Convert.ToInt32(OurStream.ReadLine());
-                PortParity = Convert.ToInt32(OurStream.ReadLine());
-                PortStop = Convert.ToInt32(OurStream.ReadLine());
-                PortBit = Convert.ToInt32(OurStream.ReadLine());
-                OurStream.Close();
+                using (StreamReader OurStream = File.OpenText(FilePath))
+                {
+                    // A missing line gives null, which converts to false or 0 rather than failing, so
+                    // a short file still loads.
+                    Ethernet = Convert.ToBoolean(OurStream.ReadLine());
+                    IPAddress = OurStream.ReadLine();
+                    IPPort = Convert.ToInt32(OurStream.ReadLine());
+                    Client = Convert.ToBoolean(OurStream.ReadLine());
+                    TCP = Convert.ToBoolean(OurStream.ReadLine());
+                    ComNum = Convert.ToInt32(OurStream.ReadLine());
+                    Speed = Convert.ToInt32(OurStream.ReadLine());
+                    Timeout = Convert.ToInt32(OurStream.ReadLine());
+                    PortParity = Convert.ToInt32(OurStream.ReadLine());
+                    PortStop = Convert.ToInt32(OurStream.ReadLine());
+                    PortBit = Convert.ToInt32(OurStream.ReadLine());
+                }
             }
             catch { return false; }
             return true;
