@@ -211,9 +211,14 @@ namespace Device_Configurator
 
         private void btnSaveParameters_Click(object sender, EventArgs e)
         {
+            int Timeout;
+            if (!int.TryParse(txtTimeout.Text, out Timeout))
+            {
+                MessageBox.Show("Invalid Timeout", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             Options.ComNum = cbCOMNum.SelectedIndex;
-            // Convert.ToInt32 throws on an empty text box.
-            Options.Timeout = Convert.ToInt32(txtTimeout.Text);
+            Options.Timeout = Timeout;
             Options.WriteOptionsFile();
 
             MessageBox.Show("Communication Parameters Saved", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -301,12 +306,10 @@ namespace Device_Configurator
             gbDeviceSettings.Enabled = true;
 
             // For this sensor type the second MAC is the output part, with its own number range.
-            // Its list stops one before StopNumDevOut, unlike the input list, which includes
-            // StopNumDev.
             if (Global.GetSensorType(MACS[0]) == 12617)//ioltemp
             {
                 Global.GetNumDevRangeByMac(MACS[1], ref StartNumDevOut, ref StopNumDevOut);
-                for (int i = StartNumDevOut; i < StopNumDevOut; i++)
+                for (int i = StartNumDevOut; i <= StopNumDevOut; i++)
                     cbNumDevOut.Items.Add(i.ToString());
                 cbNumDevOut.SelectedIndex = NumberDev[1] - StartNumDevOut;
                 gbParameters.Enabled = true;
@@ -386,7 +389,7 @@ namespace Device_Configurator
                 if (Msg != 6) { Done = false; }
 
                 // A StartNumDevOut of zero means no output part was read. This block runs again on
-                // every pass of the loop and always targets MACS[1] with the same output number.
+                // every pass of the loop and always targets MACS[1].
                 if (StartNumDevOut != 0) //proseguo con gli out
                 {                    
                     if (!ScriviNumberDevice(NumDevOut, MACS[1]))
@@ -406,7 +409,7 @@ namespace Device_Configurator
                     Com.Send(Buffer, RxBytes);
                     Buffer = Com.Receive(ref RxBytes);
                     Msg = Protocol.UnpackRecivedMLCData(Buffer, RxBytes);
-                    NumDev++;
+                    NumDevOut++;
                     if (Msg != 6) { Done = false; }     
                 }                
             }

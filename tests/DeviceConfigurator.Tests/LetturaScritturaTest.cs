@@ -103,11 +103,15 @@ namespace Device_Configurator.Tests
                 Assert.True(Aiuto.Campo<GroupBox>(Form, "gbParameters").Enabled);
 
                 Aiuto.Campo<ComboBox>(Form, "cbNumDev").SelectedItem = "6";
-                Uscite.SelectedItem = "161";
+                Uscite.SelectedItem = "183";
                 Aiuto.Campo<RadioButton>(Form, "rbTypeOnOff").Checked = true;
                 Assert.Equal(new[] { "Write settings Done" }, Aiuto.Clicca(Form, "btnWriteSettings_Click"));
                 Assert.Contains("148 MAC 31492B3C4D5E: number 5 -> 6 written", Stub.Output);
-                Assert.Contains("148 MAC 314F2B3C4D5F: number 160 -> 161 written", Stub.Output);
+                Assert.Contains("148 MAC 314F2B3C4D5F: number 160 -> 183 written", Stub.Output);
+
+                // The output part now holds the top of its range, 0xB7.
+                Assert.Empty(Aiuto.Clicca(Form, "btnReadNumDev_Click"));
+                Assert.Equal("183", Uscite.SelectedItem);
                 Form.Close();
             }
         }
