@@ -1194,7 +1194,7 @@ namespace Device_Configurator
         public static ulong SetMACFromType(ushort type)
         {
             ulong _MAC = 0;
-            _MAC = (ulong)type;
+            _MAC = type;
             _MAC <<= 32; 
             return _MAC;
         }
@@ -1295,9 +1295,7 @@ namespace Device_Configurator
         /// </summary>
         public static ushort GetSensorType(ulong ulMAC)
         {
-            ushort stype = 0;
-            stype = (ushort)(ulMAC >> 32);
-            return stype;
+            return (ushort)(ulMAC >> 32);
         }
 
         /**
@@ -1439,9 +1437,8 @@ namespace Device_Configurator
             switch (Global.TipoSensori[index].type)
             {
                 case SENSOR_TYPE.INGRESSO: // 0000 --> 007F
-                    // These literal bounds equal INGR_NUMDEV_MIN and INGR_NUMDEV_MAX.
-                    _minNumDev = 0x00;
-                    _maxNumDev = 0x7F;
+                    _minNumDev = Global.INGR_NUMDEV_MIN;
+                    _maxNumDev = Global.INGR_NUMDEV_MAX;
                     break;
                 case SENSOR_TYPE.USCITA: // 0098 --> 00B7
                     _minNumDev = Global.OUT_NUMDEV_MIN;
