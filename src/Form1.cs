@@ -292,8 +292,7 @@ namespace Device_Configurator
             
             if (ViewDateTime)
             {
-                var DateTime = Protocols.ConvertDateTime4byte((uint)MACS[0]).ToString();
-                lblDataOraCollaudo.Text = DateTime;
+                lblDataOraCollaudo.Text = Protocols.ConvertDateTime4byte((uint)MACS[0]).ToString();
             }            
 
             for (int i = StartNumDev; i <= StopNumDev; i++)
