@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using System.Globalization;
 
 namespace Device_Configurator
 {
@@ -19,12 +18,6 @@ namespace Device_Configurator
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
             base.OnKeyPress(e);
-            NumberFormatInfo numberFormatInfo = CultureInfo.CurrentCulture.NumberFormat;
-            string decimalSeparator = numberFormatInfo.NumberDecimalSeparator;
-            string groupSeparator = numberFormatInfo.NumberGroupSeparator;
-            string negativeSign = numberFormatInfo.NegativeSign;
-            string keyInput = e.KeyChar.ToString();
-
             if (Char.IsDigit(e.KeyChar))
             {
                 // Digits are OK
