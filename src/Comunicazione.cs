@@ -81,7 +81,7 @@ namespace Device_Configurator
             SerialPort iPort = new SerialPort();
             bool iOpenOk = false;
             int ret = 0;
-            bool iSTXFound = false;
+            bool iETXFound = false;
 
 
             // Probes COM0 to COM29 with one reused SerialPort; PortName can only be changed while
@@ -103,9 +103,9 @@ namespace Device_Configurator
                     iOpenOk = false;
                 }
 
-                if (iOpenOk == true)	// Se ha trovato una COM, legge se ci sono carattere di STX.
+                if (iOpenOk == true)	// Se ha trovato una COM, legge se ci sono carattere di ETX.
                 {
-                    iSTXFound = false;
+                    iETXFound = false;
                     iOpenOk = false;
                     iQuasarCom = iCom;
 
@@ -121,10 +121,10 @@ namespace Device_Configurator
                             // stops on.
                             if (ret == 0x03)
                             {
-                                iSTXFound = true;
+                                iETXFound = true;
                             }
 
-                            if (iSTXFound == true)		// Trovato il carattere, chiude e restituisce il numero della COM
+                            if (iETXFound == true)		// Trovato il carattere, chiude e restituisce il numero della COM
                             {
                                 ret = -1;
                                 iPort.Close();
